@@ -562,7 +562,7 @@ namespace Scanner
         ("Stopped Bypass:::stoppedbypass.com", "Detected", "lsass"),
         ("Stopped External:::www.stoppedbypass.com", "Detected", "lsass"),
         ("Stopped External:::*.stoppedbypass.com0", "Detected", "lsass"),
-        ("Hydragg::*.hydragg.xyz0", "Detected", "lsass"),
+        ("Hydragg:::*.hydragg.xyz0", "Detected", "lsass"),
         ("Pastebin Api Method:::pastebin", "Detected", "lsass"),
         ("Eternity:::eternitycheats.net0", "Detected", "lsass"),
         ("Skript:::skript.gg", "Detected", "lsass"),
