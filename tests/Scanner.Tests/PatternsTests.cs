@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Scanner.Tests
@@ -21,6 +22,9 @@ namespace Scanner.Tests
                 Assert.All(parts, part => Assert.False(string.IsNullOrEmpty(part)));
                 Assert.Equal("Detected", entry.textPattern);
                 Assert.Contains(entry.byteArrayPattern, new[] { "lsass", "explorer" });
+                // A build timestamp pattern reads yyyy/MM/dd:HH:mm:ss (or a prefix of it) up to '!', a space or its end.
+                if (Regex.IsMatch(parts[1], @"^!?\d{4}/\d\d/\d\d:"))
+                    Assert.Matches(@"^!?\d{4}/\d\d/\d\d(:\d\d){1,3}:?(!|\s|$)", parts[1]);
             });
             Assert.Equal(1064, list.Count(entry => entry.byteArrayPattern == "lsass"));
             Assert.Equal(129, list.Count(entry => entry.byteArrayPattern == "explorer"));
